@@ -53,8 +53,9 @@ namespace UnityEngine
 		}
 
 		// Start (after Awake) on newly active scripts, Update on every active one, then the
-		// coroutines; a scene load asked for during the frame takes effect at its end.
-		public static void Frame ()
+		// coroutines; a scene load asked for during the frame takes effect at its end, and then
+		// the frame returns true.
+		public static bool Frame ()
 		{
 			frameCount++;
 			Wake ();
@@ -68,8 +69,10 @@ namespace UnityEngine
 				if (routine.wait <= 0)
 					routine.Next ();
 			}
-			if (pendingLevel >= 0)
-				Load ();
+			if (pendingLevel < 0)
+				return false;
+			Load ();
+			return true;
 		}
 
 		static void Load ()
