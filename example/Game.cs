@@ -14,6 +14,11 @@ public static class Game
 {
 	// The objects that a scene starts with inactive; all others start active.
 	static readonly Regex inactive = new Regex (@"Panel$|Pic$|Levels$|lv\d$|^(Loading|cam|purchasesccessfully|unAableToPurchase)$");
+	// Each animal's panel of level buttons, the keys of its locks and the name of its level taps.
+	static readonly string[][] panels = {
+		new[] { "hipoLevels", "h", "hipo" }, new[] { "deerLevels", "d", "deer" }, new[] { "zebraLevels", "z", "zabra" },
+		new[] { "eliLevels", "e", "eli" }, new[] { "bearLevels", "b", "bear" }, new[] { "cowLevels", "c", "cow" },
+		new[] { "rihnoLevels", "r", "rino" }, new[] { "boarLevels", "bo", "boar" } };
 	static MonoBehaviour script;
 	static int adsShown;
 
@@ -49,6 +54,8 @@ public static class Game
 		string[] words = command.Split (' ');
 		MethodInfo tap = script == null ? null : script.GetType ().GetMethod (command, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly, Type.EmptyTypes);
 		float seconds;
+		if (tap != null && Hidden (command))
+			return "the button for " + command + " is hidden or locked\n";
 		if (tap != null) {
 			tap.Invoke (script, BindingFlags.DoNotWrapExceptions, null, null, null);
 			Frames (1);
@@ -70,6 +77,17 @@ public static class Game
 		} else
 			return "no " + command + " here\n";
 		return Screen ();
+	}
+
+	// A hidden button can't be tapped: next on btnNext, and a level's button in its animal's
+	// panel while the level's lock is over it.
+	static bool Hidden (string tap)
+	{
+		if (script is CarSelection)
+			return tap == "next" && GameObject.Find ("btnNext") == null;
+		string[] panel = panels.FirstOrDefault (p => Regex.IsMatch (tap, "^" + p[2] + "[1-5]$"));
+		return script is LevelSelection && panel != null
+			&& (GameObject.Find (panel[0]) == null || GameObject.Find (panel[1] + tap.Substring (panel[2].Length)) != null);
 	}
 
 	// Where the last frame loads a scene, the new scene's first frame runs too, so that the screen
@@ -148,10 +166,9 @@ public static class Game
 	static void Levels ()
 	{
 		LevelSelection levels = Scene<LevelSelection> ();
-		string[] panels = { "hipoLevels", "h", "deerLevels", "d", "zebraLevels", "z", "eliLevels", "e", "bearLevels", "b", "cowLevels", "c", "rihnoLevels", "r", "boarLevels", "bo" };
-		for (int p = 0; p < panels.Length; p += 2)
+		foreach (string[] panel in panels)
 			for (int level = 2; level <= 5; level++)
-				new GameObject (panels[p + 1] + level).transform.parent = ((GameObject)typeof (LevelSelection).GetField (panels[p]).GetValue (levels)).transform;
+				new GameObject (panel[1] + level).transform.parent = ((GameObject)typeof (LevelSelection).GetField (panel[0]).GetValue (levels)).transform;
 	}
 
 	// The player and the car, each level object with 3 Enemy and 12 Friend animals, and the
