@@ -62,7 +62,6 @@ public static class Game
 		} else if (command == "escape") {
 			Engine.Hold (KeyCode.Escape);
 			Frames (1);
-			Engine.Release (KeyCode.Escape);
 		} else if (words.Length == 2 && words[0] == "wait" && float.TryParse (words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds)) {
 			Frames ((int)Math.Round (seconds / Engine.FrameStep));
 		} else if (command == "kill" || command == "hurt") {
@@ -97,6 +96,8 @@ public static class Game
 		bool loaded = false;
 		for (int i = 0; i < count; i++)
 			loaded = Engine.Frame ();
+		// The back key is held for one frame only, not in the next scene's.
+		Engine.Release (KeyCode.Escape);
 		if (loaded)
 			Engine.Frame ();
 	}
