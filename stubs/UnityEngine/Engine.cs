@@ -14,7 +14,7 @@ namespace UnityEngine
 	{
 		// One frame is this many seconds of game time at Time.timeScale 1.
 		public const float FrameStep = 1f / 32;
-		public static int frameCount;
+		internal static int frameCount;
 		public static string OpenedURL;
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
 		internal static readonly List<Routine> routines = new List<Routine> ();

@@ -26,7 +26,6 @@ namespace UnityEngine
 			Engine.objects.Add (this);
 		}
 
-		public bool activeSelf { get { return active; } }
 		// Active only where the object and every parent are active.
 		public bool activeInHierarchy
 		{
@@ -66,11 +65,6 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform { get { return gameObject.transform; } }
-
-		public T GetComponent<T> () where T : Component
-		{
-			return gameObject.GetComponent<T> ();
-		}
 	}
 
 	public class Transform : Component
