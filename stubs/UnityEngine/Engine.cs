@@ -134,8 +134,7 @@ namespace UnityEngine
 
 		public void StartCoroutine (string methodName)
 		{
-			StartCoroutine ((IEnumerator)GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-				.Invoke (this, BindingFlags.DoNotWrapExceptions, null, null, null));
+			StartCoroutine ((IEnumerator)Call (methodName));
 		}
 
 		// Runs at once up to the first yield.
@@ -146,12 +145,12 @@ namespace UnityEngine
 			running.Next ();
 		}
 
-		// Calls Awake, Start or Update by name, as the engine does, where the script has it.
-		internal void Call (string method)
+		// Calls a method of the script by name (Awake, Start, Update, a coroutine), as the engine
+		// does, where the script has it.
+		internal object Call (string method)
 		{
 			MethodInfo found = GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, Type.EmptyTypes);
-			if (found != null)
-				found.Invoke (this, BindingFlags.DoNotWrapExceptions, null, null, null);
+			return found == null ? null : found.Invoke (this, BindingFlags.DoNotWrapExceptions, null, null, null);
 		}
 	}
 
