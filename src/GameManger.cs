@@ -483,10 +483,10 @@ public class GameManger : MonoBehaviour {
         print (Animals.Length);
         print (Frinds.Length);
 
-        // Update runs every frame, so while no Enemy is left, Complete is started again on each
-        // frame. The ad flag in Complete stops the ads from repeating, and scroerBool below keeps
-        // the reward to a single payout.
-        if (Animals.Length == 0) {
+        // Update runs every frame, so while no Enemy is left and the level is not lost, Complete is
+        // started again on each frame. The ad flag in Complete stops the ads from repeating, and
+        // scroerBool below keeps the reward to a single payout.
+        if (Animals.Length == 0 && Frinds.Length >= noOfFriend && !TimeOver) {
             StartCoroutine ("Complete");
             checkLevel = true;
             // The 300 coins are added to the saved TotalScore only once per scene load. A restart
@@ -500,9 +500,8 @@ public class GameManger : MonoBehaviour {
             }   
         }
         // Failing means either fewer Friend-tagged objects remain than the level's required count,
-        // or the clock has run out. This check is separate from the win check, so both coroutines
-        // can be running in the same frame.
-        if (Frinds.Length < noOfFriend  ||TimeOver) {
+        // or the clock has run out. A won level can't fail, nor a lost one be won.
+        if (!checkLevel && (Frinds.Length < noOfFriend  ||TimeOver)) {
             StartCoroutine ("Fail");
         }
         // Once complete, the next level's unlock key is rewritten on every later frame. Level 5 of
@@ -722,7 +721,7 @@ public class GameManger : MonoBehaviour {
             yield return new WaitForSeconds(1);
         }
         TimeDisplay.text="00:00";
-        // Once TimeOver is set, Update starts Fail every frame from then on.
+        // Once TimeOver is set, Update starts Fail every frame from then on, unless the level was won.
         TimeOver=true;
     }
 }

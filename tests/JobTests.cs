@@ -141,6 +141,10 @@ public class JobTests : GameTest
 		Assert.True (Active ("completePanel") && Active ("cam"));
 		Assert.False (Active ("Player") || Active ("animalKill") || Active ("canvasButtons") || Active ("failPanel"));
 		Assert.Equal ("level levelcomplete", Ads.Last ());
+		// The clock runs out after the win: a won level doesn't fail.
+		Run ("wait 120");
+		Assert.Equal ("00:00", Text ("TimeDisplay"));
+		Assert.False (Active ("failPanel"));
 	}
 
 	[Fact]
@@ -151,12 +155,15 @@ public class JobTests : GameTest
 			Run ("hurt");
 		Run ("wait 3");
 		Assert.False (Active ("failPanel"));
-		Run ("hurt", "wait 2.9");
+		// The last Enemy falls after the level is lost: it isn't won.
+		Run ("hurt", "kill", "kill", "kill", "wait 2.8");
 		Assert.False (Active ("failPanel"));
 		Run ("wait 0.1");
 		Assert.True (Active ("failPanel") && Active ("cam"));
 		Assert.False (Active ("Player") || Active ("animalKill") || Active ("canvasButtons") || Active ("completePanel"));
 		Assert.Equal ("level levelFailed", Ads.Last ());
+		Assert.Equal (0, PlayerPrefs.GetInt ("TotalScore"));
+		Assert.Equal (0, PlayerPrefs.GetInt ("d2"));
 	}
 
 	[Fact]
