@@ -640,7 +640,8 @@ public class GameManger : MonoBehaviour {
     }
     public void restart(){
         // LoadLevel takes effect at the end of the frame, so the click below still plays from this
-        // scene.
+        // scene. The time scale that pause set to 0 is restored first.
+        Time.timeScale=1;
         Application.LoadLevel (Application.loadedLevel);
          ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
@@ -649,6 +650,7 @@ public class GameManger : MonoBehaviour {
         AdsManager.Instance.HideAdmobSmallBannerAtTopRight();
         AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft();
         AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
+        Time.timeScale=1;
         Application.LoadLevel("Loading");
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }

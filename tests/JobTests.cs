@@ -192,11 +192,15 @@ public class JobTests : GameTest
 		Assert.True (Active ("Dlv1"));
 		Assert.Equal (3, GameObject.FindGameObjectsWithTag ("Enemy").Length);
 		Assert.Equal ("01:59", Text ("TimeDisplay"));
+		// Left from the pause panel, the level runs again.
+		Run ("pause", "restart", "wait 1");
+		Assert.Equal ("01:58", Text ("TimeDisplay"));
 		Assert.Contains ("address opened: https://play.google.com/store/apps/developer?id=Sample+Studio\n", Run ("more"));
 		Run ("nextLevel");
 		Assert.Equal ("AnimalSelection", Application.loadedLevelName);
-		Run ("load GamePlay", "home");
+		Run ("load GamePlay", "pause", "home");
 		Assert.Equal ("Loading", Application.loadedLevelName);
+		Assert.Equal (1, Time.timeScale);
 	}
 
 	[Fact]
