@@ -32,27 +32,27 @@ public class GameManger : MonoBehaviour {
     public Material skybox3;
     public Material skybox4;
     public Material skybox5;
-    private GameObject plyerOff;
-    private GameObject[] Animals;
-    private GameObject[] Frinds;   
+    private GameObject player;
+    private GameObject[] Enemies;
+    private GameObject[] Friends;   
     private bool ad = true;
-    private int targerTime;
+    private int targetTime;
     public Text TimeDisplay;
     private bool TimeOver;
     private int noOfFriend;
-    private bool checkLevel;
+    private bool levelComplete;
 
     //AudioManger///
     public  AudioClip click;
     //New GameObject
     GameObject ausioSource;
-    //Scror//////////////////////////////////////////////////////
+    //Score//////////////////////////////////////////////////////
     [Space(3)]
-    [Header("Scror")]
+    [Header("Score")]
     int totalRewardCoins;
     public Text LevelScore;
-    int prefabScorer;
-    bool scroerBool = true;
+    int totalScore;
+    bool rewardPending = true;
     //Cars color////////////
     public GameObject carBody;
     public Texture[] carColor;
@@ -249,7 +249,7 @@ public class GameManger : MonoBehaviour {
         }
         // Find returns only an active object named "Player". pause, resume, Complete and Fail all
         // use this reference afterwards.
-        plyerOff= GameObject.Find ("Player");
+        player= GameObject.Find ("Player");
     }
 
     void Start () {
@@ -263,250 +263,250 @@ public class GameManger : MonoBehaviour {
         AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
 
         // A missing TotalScore key reads as 0, so the first award starts the total from 0.
-        prefabScorer = PlayerPrefs.GetInt("TotalScore");
+        totalScore = PlayerPrefs.GetInt("TotalScore");
 
         ausioSource= GameObject.Find("Click");
-        checkLevel = false;
+        levelComplete = false;
         // These blocks pair with the Awake blocks. For each animal and level they set the number
         // of friends that must survive and the time limit in seconds.
         if (LevelSelection.hipo == 1) {
             noOfFriend = 1;
-            targerTime = 150;
+            targetTime = 150;
             hipoPic.SetActive (true);
         }
         if (LevelSelection.hipo == 2) {
             noOfFriend = 2;
-            targerTime = 160;
+            targetTime = 160;
             hipoPic.SetActive (true);
         }
         if (LevelSelection.hipo == 3) {
             noOfFriend = 5;
-            targerTime = 170;
+            targetTime = 170;
             hipoPic.SetActive (true);
         }
         if (LevelSelection.hipo == 4) {
             noOfFriend = 7;
-            targerTime = 200;
+            targetTime = 200;
             hipoPic.SetActive (true);
         }
         if (LevelSelection.hipo == 5) {
             noOfFriend = 7;
-            targerTime = 200;
+            targetTime = 200;
             hipoPic.SetActive (true);
         }
         if (LevelSelection.deer == 1) {
             noOfFriend = 2;
-            targerTime = 120;
+            targetTime = 120;
             deerPic.SetActive (true);
         }
         if (LevelSelection.deer == 2) {
             noOfFriend = 4;
-            targerTime = 140;
+            targetTime = 140;
             deerPic.SetActive (true);
         }
         if (LevelSelection.deer == 3) {
             noOfFriend = 6;
-            targerTime = 160;
+            targetTime = 160;
             deerPic.SetActive (true);
         }
         if (LevelSelection.deer == 4) {
             noOfFriend = 8;
-            targerTime = 180;
+            targetTime = 180;
             deerPic.SetActive (true);
         }
         if (LevelSelection.deer == 5) {
             noOfFriend = 9;
-            targerTime = 220;
+            targetTime = 220;
             deerPic.SetActive (true);
         }
         if (LevelSelection.zebra == 1) {
             noOfFriend = 3;
-            targerTime = 120;
+            targetTime = 120;
             zabraPic.SetActive (true);
         }
         if (LevelSelection.zebra == 2) {
             noOfFriend = 6;
-            targerTime = 150;
+            targetTime = 150;
             zabraPic.SetActive (true);
         }
         if (LevelSelection.zebra == 3) {
             noOfFriend = 9;
-            targerTime = 150;
+            targetTime = 150;
             zabraPic.SetActive (true);
         }
         if (LevelSelection.zebra == 4) {
             noOfFriend = 9;
-            targerTime = 180;
+            targetTime = 180;
             zabraPic.SetActive (true);
         }
         if (LevelSelection.zebra == 5) {
             noOfFriend = 12;
-            targerTime = 220;
+            targetTime = 220;
             zabraPic.SetActive (true);
         }
         if (LevelSelection.eli == 1) {
             noOfFriend = 2;
-            targerTime = 120;
+            targetTime = 120;
             eliPic.SetActive (true);
         }
         if (LevelSelection.eli == 2) {
             noOfFriend = 4;
-            targerTime = 140;
+            targetTime = 140;
             eliPic.SetActive (true);
         }
         if (LevelSelection.eli == 3) {
             noOfFriend = 5;
-            targerTime = 160;
+            targetTime = 160;
             eliPic.SetActive (true);
         }
         if (LevelSelection.eli == 4) {
             noOfFriend = 7;
-            targerTime = 220;
+            targetTime = 220;
             eliPic.SetActive (true);
         }
         if (LevelSelection.eli == 5) {
             noOfFriend = 8;
-            targerTime = 220;
+            targetTime = 220;
             eliPic.SetActive (true);
         }
         if (LevelSelection.bear == 1) {
             noOfFriend = 5;
-            targerTime = 120;
+            targetTime = 120;
             bearPic.SetActive (true);
         }
         if (LevelSelection.bear == 2) {
             noOfFriend = 7;
-            targerTime = 160;
+            targetTime = 160;
             bearPic.SetActive (true);
         }
         if (LevelSelection.bear == 3) {
             noOfFriend = 10;
-            targerTime = 220;
+            targetTime = 220;
             bearPic.SetActive (true);
         }
         if (LevelSelection.bear == 4) {
             noOfFriend = 10;
-            targerTime = 220;
+            targetTime = 220;
             bearPic.SetActive (true);
         }
         if (LevelSelection.bear == 5) {
             noOfFriend = 10;
-            targerTime = 230;
+            targetTime = 230;
             bearPic.SetActive (true);
         }
         if (LevelSelection.cow == 1) {
             noOfFriend = 5;
-            targerTime = 120;
+            targetTime = 120;
             cowPic.SetActive (true);
         }
         if (LevelSelection.cow == 2) {
             noOfFriend = 8;
-            targerTime = 140;
+            targetTime = 140;
             cowPic.SetActive (true);
         }
         if (LevelSelection.cow == 3) {
             noOfFriend = 8;
-            targerTime = 160;
+            targetTime = 160;
             cowPic.SetActive (true);
         }
         if (LevelSelection.cow == 4) {
             noOfFriend = 9;
-            targerTime = 180;
+            targetTime = 180;
             cowPic.SetActive (true);
         }
         if (LevelSelection.cow == 5) {
             noOfFriend = 9;
-            targerTime = 200;
+            targetTime = 200;
             cowPic.SetActive (true);
         }
         if (LevelSelection.rino == 1) {
             noOfFriend = 5;
-            targerTime = 130;
+            targetTime = 130;
             rihnoPic.SetActive (true);
         }
         if (LevelSelection.rino == 2) {
             noOfFriend = 8;
-            targerTime = 180;
+            targetTime = 180;
             rihnoPic.SetActive (true);
         }
         if (LevelSelection.rino == 3) {
             noOfFriend = 8;
-            targerTime = 180;
+            targetTime = 180;
             rihnoPic.SetActive (true);
         }
         if (LevelSelection.rino == 4) {
             noOfFriend = 9;
-            targerTime = 200;
+            targetTime = 200;
             rihnoPic.SetActive (true);
         }
         if (LevelSelection.rino == 5) {
             noOfFriend = 9;
-            targerTime = 220;
+            targetTime = 220;
             rihnoPic.SetActive (true);
         }
          if (LevelSelection.boar == 1) {
             noOfFriend = 8;
-            targerTime = 160;
+            targetTime = 160;
             boarPic.SetActive (true);
         }
         if (LevelSelection.boar == 2) {
             noOfFriend = 9;
-            targerTime = 180;
+            targetTime = 180;
             boarPic.SetActive (true);
         }
         if (LevelSelection.boar == 3) {
             noOfFriend = 12;
-            targerTime = 220;
+            targetTime = 220;
             boarPic.SetActive (true);
         }
         if (LevelSelection.boar == 4) {
             noOfFriend = 8;
-            targerTime = 200;
+            targetTime = 200;
             boarPic.SetActive (true);
         }
         if (LevelSelection.boar == 5) {
             noOfFriend = 8;
-            targerTime = 220;
+            targetTime = 220;
             boarPic.SetActive (true);
         }
-        // The countdown starts after targerTime is set. A level value outside 1 to 5 leaves it at
+        // The countdown starts after targetTime is set. A level value outside 1 to 5 leaves it at
         // 0, which ends the clock immediately and fails the level.
-        StartCoroutine(LevelTimeDisplay(targerTime));
+        StartCoroutine(LevelTimeDisplay(targetTime));
          AdsManager.Instance.ShowAdmobSmallBannerTopLeft();
         AdsManager.Instance.ShowAdmobSmallBannerTopRight();
     }
     void Update () {
         // Tag searches run every frame. Enemy and Friend counts include only active objects, so
         // deactivated animals count as gone.
-        Animals = GameObject.FindGameObjectsWithTag ("Enemy");
-        Frinds = GameObject.FindGameObjectsWithTag ("Friend");
-        print (Animals.Length);
-        print (Frinds.Length);
+        Enemies = GameObject.FindGameObjectsWithTag ("Enemy");
+        Friends = GameObject.FindGameObjectsWithTag ("Friend");
+        print (Enemies.Length);
+        print (Friends.Length);
 
         // Update runs every frame, so while no Enemy is left and the level is not lost, Complete is
         // started again on each frame. The ad flag in Complete stops the ads from repeating, and
-        // scroerBool below keeps the reward to a single payout.
-        if (Animals.Length == 0 && Frinds.Length >= noOfFriend && !TimeOver) {
+        // rewardPending below keeps the reward to a single payout.
+        if (Enemies.Length == 0 && Friends.Length >= noOfFriend && !TimeOver) {
             StartCoroutine ("Complete");
-            checkLevel = true;
+            levelComplete = true;
             // The 300 coins are added to the saved TotalScore only once per scene load. A restart
             // reloads the scene and resets the flag.
-            if(scroerBool){
+            if(rewardPending){
                 totalRewardCoins = 300;
-                LevelScore.text = string.Empty  + totalRewardCoins.ToString();
-                prefabScorer = prefabScorer + totalRewardCoins;
-                PlayerPrefs.SetInt("TotalScore",prefabScorer);
-                scroerBool = false;
+                LevelScore.text = totalRewardCoins.ToString();
+                totalScore = totalScore + totalRewardCoins;
+                PlayerPrefs.SetInt("TotalScore",totalScore);
+                rewardPending = false;
             }   
         }
         // Failing means either fewer Friend-tagged objects remain than the level's required count,
         // or the clock has run out. A won level can't fail, nor a lost one be won.
-        if (!checkLevel && (Frinds.Length < noOfFriend  ||TimeOver)) {
+        if (!levelComplete && (Friends.Length < noOfFriend  ||TimeOver)) {
             StartCoroutine ("Fail");
         }
         // Once complete, the next level's unlock key is rewritten on every later frame. Level 5 of
         // each animal has no key because there is no level after it.
-        if (checkLevel) {
+        if (levelComplete) {
             if (LevelSelection.hipo == 1) {
                 PlayerPrefs.SetInt ("h2", 1);
             }
@@ -612,7 +612,7 @@ public class GameManger : MonoBehaviour {
         yield return new WaitForSeconds (3);
         completePanel.SetActive (true);
 	    canvasButtons.SetActive (false);
-        plyerOff.SetActive(false);
+        player.SetActive(false);
         animalKill.SetActive(false);
         cam.SetActive(true);
         // The ad flag is shared with Fail, so only whichever of the two panels finishes first
@@ -628,7 +628,7 @@ public class GameManger : MonoBehaviour {
         yield return new WaitForSeconds (3);
         failPanel.SetActive (true);
 	    canvasButtons.SetActive (false);
-        plyerOff.SetActive(false);
+        player.SetActive(false);
         animalKill.SetActive(false);
          cam.SetActive(true);
             if (ad) {
@@ -665,14 +665,14 @@ public class GameManger : MonoBehaviour {
 	    canvasButtons.SetActive (true);
         animalKill.SetActive(true);
         cam.SetActive(false);
-        plyerOff.SetActive(true);
+        player.SetActive(true);
     }
     public void pause(){
         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
         pausePanel.SetActive (true);
 	    canvasButtons.SetActive (false);
         cam.SetActive(true);
-        plyerOff.SetActive(false);
+        player.SetActive(false);
         animalKill.SetActive(false);
         print ("pause");
        // The time scale is zeroed after the panels are swapped, and it stays 0 until resume is
