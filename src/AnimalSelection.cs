@@ -14,7 +14,7 @@ public class AnimalSelection : MonoBehaviour
 	/// </summary>
 	public static int animalSelector=0;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	static AnimalSelection instance;
 	public static AnimalSelection Instance
@@ -36,7 +36,7 @@ public class AnimalSelection : MonoBehaviour
 		Time.timeScale = 1f; //0 means paused, 1 means normal speed
 		// Clear any earlier choice so a stale id is never carried into the next scene.
 		animalSelector = 0;
-		ausioSource=GameObject.Find("Click");
+		audioSource=GameObject.Find("Click");
 		AdsManager.Instance.ShowAdmobSmallBannerTopLeft ();
 		AdsManager.Instance.ShowAdmobSmallBannerTopRight ();
 		AdsManager.Instance.ShowAdmobLergeBannerAtBottomRight_As_Small ();
@@ -45,7 +45,7 @@ public class AnimalSelection : MonoBehaviour
 	{
 		if(Input.GetKey(KeyCode.Escape))
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.LoadLevel("Menu");
 		}
 	}
@@ -53,7 +53,7 @@ public class AnimalSelection : MonoBehaviour
 	//---this function has the task to the deer animal and start the level-----
 	public void deerAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		// Set after the load call, yet it still reaches the Levels scene: the load only completes
 		// on the next frame, and the static field survives it.
@@ -62,56 +62,56 @@ public class AnimalSelection : MonoBehaviour
 	//---this function has the task to the beer animal and start the level-----
 	public void beerAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		animalSelector = 5;
 	}
 	//---this function has the task to the boar animal and start the level-----
 	public void boarAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		animalSelector = 7;
 	}
 	//---this function has the task to the elephant animal and start the level-----
 	public void eliAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		animalSelector = 3;
 	}
 	//---this function has the task to the cow animal and start the level-----
 	public void cowAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		animalSelector = 8;
 	}
 	//---this function has the task to the hipo animal and start the level-----
 	public void hipoAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		animalSelector = 6;
 	}
 	//---this function has the task to the rhino animal and start the level-----
 	public void rhinoAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		animalSelector = 4;
 	}
 	//---this function has the task to the zibra animal and start the level-----
 	public void zibraAnimal()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Levels");
 		animalSelector = 2;
 	}
 	//---this function has the task to the back button to the Main menu-----
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Menu");
 		// Still runs because the scene switch is deferred to the next frame.
 		AdsManager.Instance.ShowBackPressAds(AdsTypeAndDefaultSetting.LevelSelectionBack);

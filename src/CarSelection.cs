@@ -36,7 +36,7 @@ public class CarSelection : MonoBehaviour
 	[SerializeField]
 	public Text TotalCoins;
 	public AudioClip click;
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	/// <summary>
 	/// Static so the chosen car index is still readable after moving on to the AnimalSelection
@@ -65,7 +65,7 @@ public class CarSelection : MonoBehaviour
 		//---to get paused (if paused) game at first------
 		Time.timeScale = 1f; //0 means paused, 1 means normal speed
 		Counter=0;
-		ausioSource=GameObject.Find("Click");
+		audioSource=GameObject.Find("Click");
 		// Counter was just set to 0, so this always runs and sets the first car's view before the
 		// first Update.
 		if (Counter == 0) {
@@ -100,7 +100,7 @@ public class CarSelection : MonoBehaviour
 		//this allow to go back to the ---"Menu Scene"--- on pressing back button of the device
 		if(Input.GetKey(KeyCode.Escape))
 		{
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.LoadLevel("Menu");
 		}
 
@@ -225,7 +225,7 @@ public class CarSelection : MonoBehaviour
 	//------this has the rask to buy a particular car-----
 	public void btn_buy()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// Price is Counter times 1000: 1000, 2000, 3000, 4000. With 2500 coins, buying car 2
 		// leaves 500. The >= check keeps coins from going below zero.
 		if(Counter==1)
@@ -343,7 +343,7 @@ public class CarSelection : MonoBehaviour
 	//---this function allow to go on left side on pressing it-----
 	public void CounterLeft()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// Stops at the first car so Counter never drops below 0.
 		if (Counter > 0) 
 		{
@@ -353,7 +353,7 @@ public class CarSelection : MonoBehaviour
 	//---this function allow to go on right side on pressing it-----
 	public void CounterRight()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// Stops at the last car so Counter never exceeds 4.
 		if (Counter < 4) 
 		{
@@ -364,14 +364,14 @@ public class CarSelection : MonoBehaviour
 	//---this function allows to back on the previous/Main Menu on pressing the back button--    .
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("Menu");
 		AdsManager.Instance.ShowBackPressAds (AdsTypeAndDefaultSetting.LevelSelectionBack);
 	}
 	//------this has the task to close the purchase popups-----
 	public void backToPop()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		unAableToPurchase.SetActive(false);
 		purchasesccessfully.SetActive(false);
 		// Closing either popup also triggers a back-press ad.
@@ -380,7 +380,7 @@ public class CarSelection : MonoBehaviour
 	//------this has the task to go on next scene that is Animal selection scene-----
 	public void next()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("AnimalSelection");
 	}
 }

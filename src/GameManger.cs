@@ -45,7 +45,7 @@ public class GameManger : MonoBehaviour {
     //AudioManger///
     public  AudioClip click;
     //New GameObject
-    GameObject ausioSource;
+    GameObject audioSource;
     //Score//////////////////////////////////////////////////////
     [Space(3)]
     [Header("Score")]
@@ -265,7 +265,7 @@ public class GameManger : MonoBehaviour {
         // A missing TotalScore key reads as 0, so the first award starts the total from 0.
         totalScore = PlayerPrefs.GetInt("TotalScore");
 
-        ausioSource= GameObject.Find("Click");
+        audioSource= GameObject.Find("Click");
         levelComplete = false;
         // These blocks pair with the Awake blocks. For each animal and level they set the number
         // of friends that must survive and the time limit in seconds.
@@ -643,7 +643,7 @@ public class GameManger : MonoBehaviour {
         // scene. The time scale that pause set to 0 is restored first.
         Time.timeScale=1;
         Application.LoadLevel (Application.loadedLevel);
-         ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+         audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public void home(){
         AdsManager.Instance.HideAdmobSmallBannerAtTopLeft();
@@ -652,7 +652,7 @@ public class GameManger : MonoBehaviour {
         AdsManager.Instance.HideAdmobLargeBannerAtBottomRight();
         Time.timeScale=1;
         Application.LoadLevel("Loading");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public void resume(){
         AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft();
@@ -660,7 +660,7 @@ public class GameManger : MonoBehaviour {
         // Restores the time scale that pause set to 0. Without it, the game and the countdown stay
         // frozen.
         Time.timeScale=1;
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         pausePanel.SetActive (false);
 	    canvasButtons.SetActive (true);
         animalKill.SetActive(true);
@@ -668,7 +668,7 @@ public class GameManger : MonoBehaviour {
         player.SetActive(true);
     }
     public void pause(){
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         pausePanel.SetActive (true);
 	    canvasButtons.SetActive (false);
         cam.SetActive(true);
@@ -683,7 +683,7 @@ public class GameManger : MonoBehaviour {
 		AdsManager.Instance.ShowAdmobLargeBannerAtBottomRight ();
     }
      public void more(){
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
         Application.OpenURL("https://play.google.com/store/apps/developer?id=Sample+Studio");
      }
     /// <summary>
@@ -692,7 +692,7 @@ public class GameManger : MonoBehaviour {
     /// </summary>
     public void nextLevel(){
         Application.LoadLevel("AnimalSelection");
-        ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+        audioSource.GetComponent<AudioSource>().PlayOneShot(click);
     }
     public IEnumerator LevelTimeDisplay(int time){
         // Minute starts as whole minutes of the target, e.g. 150 gives 2. It is only decremented

@@ -11,7 +11,7 @@ using UnityEngine.UI;
 public class LevelSelection : MonoBehaviour {
 
 	public AudioClip click;
-	private GameObject ausioSource;
+	private GameObject audioSource;
 	public static int hipo = 0;
 	public GameObject Loading;
 	public static int deer,
@@ -188,7 +188,7 @@ public class LevelSelection : MonoBehaviour {
 		// Relies on a scene object named "Click" that is active when Start runs and holds an
 		// AudioSource. Every tap handler and the back key use it, so a null here makes them throw
 		// before they load a scene.
-		ausioSource = GameObject.Find ("Click");
+		audioSource = GameObject.Find ("Click");
 		AdsManager.Instance.ShowAdmobSmallBannerTopLeft();
 		AdsManager.Instance.ShowAdmobSmallBannerTopRight();
 		AdsManager.Instance.ShowAdmobLargeBannerAtBottomLeft_As_Small ();
@@ -201,7 +201,7 @@ public class LevelSelection : MonoBehaviour {
 		// The Escape key, which is the Android back button, returns to the animal picker, as
 		// back() does, but it does not show the back-press ad.
 		if(Input.GetKeyDown(KeyCode.Escape)){
-			ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+			audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 			Application.LoadLevel("AnimalSelection");
 		}
 
@@ -320,7 +320,7 @@ public class LevelSelection : MonoBehaviour {
 	/// </summary>
 	public void back()
 	{
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		Application.LoadLevel("AnimalSelection");
 		AdsManager.Instance.ShowBackPressAds(AdsTypeAndDefaultSetting.LevelSelectionBack);
 	}
@@ -337,7 +337,7 @@ public class LevelSelection : MonoBehaviour {
 		// still one second from changing.
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		// This value must be set before the coroutine below starts, because the next scene is
 		// loaded from that coroutine. A second tap within the delay overwrites it and starts
 		// another coroutine, which loads the scene again.
@@ -355,7 +355,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		hipo =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -368,7 +368,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		hipo =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -381,7 +381,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		hipo =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -394,7 +394,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		hipo =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -410,7 +410,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		deer =1;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -423,7 +423,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		deer =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -436,7 +436,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		deer =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -449,7 +449,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		deer =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -462,7 +462,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		deer =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -478,7 +478,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		eli =1;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -491,7 +491,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		eli =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -504,7 +504,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		eli =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -517,7 +517,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		eli =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -530,7 +530,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		eli =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -546,7 +546,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		bear =1;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -559,7 +559,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		bear =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -572,7 +572,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		bear =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -585,7 +585,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		bear =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -598,7 +598,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		bear =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -614,7 +614,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		cow =1;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -627,7 +627,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		cow =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -640,7 +640,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		cow =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -653,7 +653,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		cow =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -666,7 +666,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		cow =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -683,7 +683,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		zebra =1;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -696,7 +696,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		zebra =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -709,7 +709,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		zebra =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -722,7 +722,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		zebra =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -735,7 +735,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		zebra =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -751,7 +751,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		boar =1;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -764,7 +764,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		boar =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -777,7 +777,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		boar =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -790,7 +790,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		boar =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -803,7 +803,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		boar =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -819,7 +819,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		rino =1;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -832,7 +832,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		rino =2;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -845,7 +845,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		rino =3;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -858,7 +858,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		rino =4;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
@@ -871,7 +871,7 @@ public class LevelSelection : MonoBehaviour {
 	{
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomLeft ();
 		AdsManager.Instance.HideAdmobLargeBannerAtBottomRight ();
-		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
+		audioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		rino =5;
 		Loading.SetActive (true);
 		StartCoroutine("GamePlay");
