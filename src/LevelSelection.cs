@@ -328,7 +328,7 @@ public class LevelSelection : MonoBehaviour {
 	/// <summary>
 	/// The forty level handlers all follow the same steps and differ only in the static field they
 	/// set and the number they store, from 1 to 5. GamePlay is expected to read the one nonzero
-	/// field to know which puzzle to open.
+	/// field to know which level to open.
 	/// </summary>
 	public void hipo1()
 	{
