@@ -243,7 +243,7 @@ public class CarSelection : MonoBehaviour
 
 
 					// Started by name, so the string must match the coroutine's method name.
-					StartCoroutine("ShowPurchaseSuccess");
+					StartCoroutine("my_method");
 
 				}
 
@@ -268,7 +268,7 @@ public class CarSelection : MonoBehaviour
 					PlayerPrefs.SetInt ("TotalScore", coins);
 					PlayerPrefs.SetInt ("car3",1);
 					
-					StartCoroutine("ShowPurchaseSuccess");
+					StartCoroutine("my_method");
 
 				}
 					
@@ -293,7 +293,7 @@ public class CarSelection : MonoBehaviour
 					PlayerPrefs.SetInt ("TotalScore", coins);
 					PlayerPrefs.SetInt ("car4",1);
 					
-					StartCoroutine("ShowPurchaseSuccess");
+					StartCoroutine("my_method");
 
 				} 
 				else
@@ -316,7 +316,7 @@ public class CarSelection : MonoBehaviour
 					PlayerPrefs.SetInt ("TotalScore", coins);
 					PlayerPrefs.SetInt ("car5",1);
 					
-					StartCoroutine("ShowPurchaseSuccess");
+					StartCoroutine("my_method");
 
 				} 
 				else
@@ -329,7 +329,7 @@ public class CarSelection : MonoBehaviour
 		}
 	}
 	//---this coroutine shows that the purchase has been successfully done-----
-	IEnumerator ShowPurchaseSuccess()
+	IEnumerator my_method()
 	{
 		// WaitForSeconds uses scaled time; Start set timeScale to 1, so the popup closes after 2
 		// seconds.
