@@ -44,6 +44,16 @@ public abstract class GameTest
 
 	protected static List<string> Ads { get { return AdsManager.Instance.Asked; } }
 
+	// With the picker scene open: back goes to Menu with the back-press ad; from it again, so does the back key.
+	protected static void BackAndBackKeyGoToMenu (string scene)
+	{
+		Run ("back");
+		Assert.Equal ("Menu", Application.loadedLevelName);
+		Assert.Equal ("back press LevelSelectionBack", Ads.Last ());
+		Run ("load " + scene, "escape");
+		Assert.Equal ("Menu", Application.loadedLevelName);
+	}
+
 	// From the car picker: the animal, then its level, which GamePlay opens a second later.
 	protected static string Play (string animal, string level)
 	{

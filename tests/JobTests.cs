@@ -48,11 +48,8 @@ public class JobTests : GameTest
 	{
 		Run ("next");
 		Assert.Equal ("AnimalSelection", Application.loadedLevelName);
-		Run ("load CarSelection", "back");
-		Assert.Equal ("Menu", Application.loadedLevelName);
-		Assert.Equal ("back press LevelSelectionBack", Ads.Last ());
-		Run ("load CarSelection", "escape");
-		Assert.Equal ("Menu", Application.loadedLevelName);
+		Run ("load CarSelection");
+		BackAndBackKeyGoToMenu ("CarSelection");
 	}
 
 	[Fact]
@@ -68,11 +65,7 @@ public class JobTests : GameTest
 			Assert.Equal (new[] { panels[i] }, panels.Where (Active));
 			Run ("load AnimalSelection");
 		}
-		Run ("back");
-		Assert.Equal ("Menu", Application.loadedLevelName);
-		Assert.Equal ("back press LevelSelectionBack", Ads.Last ());
-		Run ("load AnimalSelection", "escape");
-		Assert.Equal ("Menu", Application.loadedLevelName);
+		BackAndBackKeyGoToMenu ("AnimalSelection");
 	}
 
 	[Fact]
